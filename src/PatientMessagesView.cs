@@ -24,6 +24,8 @@ using Obtedex.EncoreBasic.Infrastructure.Utilities;
 using Obtedex.EncoreBasic.InfrastructureView;
 using Obtedex.EncoreBasic.PatientPresenter;
 using Obtedex.EncoreBasic.PatientViewInterface;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Message = Encore.PatientDeviceMessage.Contract.Message;
 
 namespace Obtedex.EncoreBasic.PatientView
 {

@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Encore.DataContainers;
+using EncoreLite.DAL;
+using EncoreLite.DataContainers;
+using GrapeCity.ActiveReports;
+using Obtedex.EncoreBasic.Infrastructure;
+using Obtedex.EncoreBasic.Infrastructure.DataContainers;
+using Obtedex.EncoreBasic.Infrastructure.Utilities;
+using Obtedex.EncoreBasic.PatientViewInterface;
+
+namespace Obtedex.EncoreBasic.PatientPresenter
+{
+    /// <summary>Loads, saves and deletes a patient and what belongs to the patient.</summary>
+    public class PatientDetailPresenter
+    {
+        /// <summary>The characters an address may hold besides letters, digits and spaces.</summary>
+        private const string AddressPunctuation = ".,-'#/&()";
+
+        private readonly IPatientDetailView _view;
+        private Guid _patientGuid;
+
+        public PatientDetailPresenter(IPatientDetailView view)
+        {
+            _view = view;
+        }
+
+        /// <summary>The demographics of the patient loaded last.</summary>
+        public PatientDemographics Demographics { get; private set; }
+
+        private static EncoreDatabase Database
+        {
+            get { return EncoreDatabase.Current; }
+        }
+
+        public EncoreBasicSettings GetSettings()
+        {
+            return Database.Settings;
+        }
+
+        /// <summary>Shows the stored patient; an unknown patient leaves the view as it is.</summary>
+        public void GetPatientDetail(Guid patientGuid)
+        {
+            _patientGuid = patientGuid;
+            Patient patient = Database.FindPatient(patientGuid);
+            PatientList.Factory().CurrentPatient = patient;
+            if (patient != null)
+            {
+                Demographics = patient.Demographics;
+                _view.SetPatientDetailValues(new PatientData { Demographics = patient.Demographics });
+            }
+        }
+
+        /// <summary>Shows the patient's interactions, newest first.</summary>
+        public void GetPatientHistory()
+        {
+            _view.SetPatientHistory(Database.Interactions
+                .Where(interaction => interaction.PatientGuid == _patientGuid)
+                .OrderByDescending(interaction => interaction.Date)
+                .Select(interaction => new HistoryGridItem
+                {
+                    InteractionGUID = interaction.Guid,
+                    DownloadDate = interaction.Date,
+                    InteractionType = interaction.InteractionType,
+                    Type = interaction.InteractionType.ToString(),
+                    TypeDescription = interaction.InteractionType.ToString(),
+                    Description = interaction.Description
+                }).ToList());
+        }
+
+        /// <summary>True when every part of the address holds only letters, digits, spaces and common punctuation.</summary>
+        public bool IsAddressValid(AddressData address)
+        {
+            return new[] { address.Street1, address.Street2, address.City, address.State, address.PostalCode, address.Country }
+                .All(part => (part ?? string.Empty).All(c => char.IsLetterOrDigit(c) || c == ' ' || AddressPunctuation.IndexOf(c) >= 0));
+        }
+
+        /// <summary>Stores a new patient under a new Guid, which is handed back.</summary>
+        public bool SavePatientDemographics(PatientDemographics demographics, ref Guid patientGuid)
+        {
+            patientGuid = Guid.NewGuid();
+            Database.Patients.Add(new Patient { Guid = patientGuid, Demographics = demographics });
+            Database.Save();
+            return true;
+        }
+
+        public bool UpdatePatientDemographics(PatientDemographics demographics, Guid patientGuid)
+        {
+            Patient patient = Database.FindPatient(patientGuid);
+            if (patient == null)
+            {
+                return false;
+            }
+            patient.Demographics = demographics;
+            Database.Save();
+            return true;
+        }
+
+        public void PopulateCountryList()
+        {
+            _view.CountryList = PresenterUtilities.PopulateListFromEnum(typeof(Country));
+        }
+
+        public void PopulatePhysicianList()
+        {
+            _view.PhysicianList = Database.Physicians.Select(physician => new KeyValuePair<string, Guid>(physician.Name, physician.Guid)).ToList();
+        }
+
+        public string GetPhysicianName(Guid physicianGuid)
+        {
+            Physician physician = Database.Physicians.FirstOrDefault(p => p.Guid == physicianGuid);
+            return physician == null ? string.Empty : physician.Name;
+        }
+
+        public void PatientListRequest()
+        {
+            EventManager.RaisePatientListRequested(this, EventArgs.Empty);
+        }
+
+        /// <summary>Deletes the patient and all the patient's interactions.</summary>
+        public bool DeletePatient(Guid patientGuid)
+        {
+            if (Database.Patients.RemoveAll(patient => patient.Guid == patientGuid) == 0)
+            {
+                return false;
+            }
+            Database.Interactions.RemoveAll(interaction => interaction.PatientGuid == patientGuid);
+            Database.Save();
+            EventManager.RaisePatientDeleted(this, EventArgs.Empty);
+            return true;
+        }
+
+        /// <summary>Reloads the section the user turned to and puts its info text back.</summary>
+        public void PatientSectionChanged(PatientSections section)
+        {
+            Guid patientGuid = _view.PatientGUID;
+            switch (section)
+            {
+                case PatientSections.Overview:
+                    _view.ReloadPatientOverview(patientGuid);
+                    _view.RestoreOverviewInfo();
+                    break;
+                case PatientSections.Prescription:
+                    _view.ReloadPatientPrescriptions(patientGuid);
+                    _view.RestorePatientPrescriptionsInfoText();
+                    break;
+                case PatientSections.History:
+                    _view.ReloadPatientHistory(patientGuid);
+                    _view.RestorePatientHistoryInfoText();
+                    break;
+                case PatientSections.Profile:
+                    _view.ReloadPatientProfile(patientGuid);
+                    _view.RestorePatientProfileInfoText();
+                    break;
+                case PatientSections.Settings:
+                    _view.ReloadPatientSettings(patientGuid);
+                    _view.RestorePatientSettingsInfoText();
+                    break;
+                case PatientSections.PatientMessages:
+                    _view.ReloadPatientMessages(patientGuid);
+                    _view.RestorePatientMessages();
+                    break;
+            }
+        }
+
+        public void DeleteDownload(Guid downloadGuid)
+        {
+            throw new NotSupportedException("Deleting a download");
+        }
+
+        public SectionReport GetInteractionReport(Guid interactionGuid)
+        {
+            throw new NotSupportedException("Interaction report");
+        }
+
+        public SectionReport GetComplianceDownloadReport(Guid downloadGuid, TherapyReportType reportType)
+        {
+            throw new NotSupportedException("Compliance report");
+        }
+
+        public SectionReport GetComplianceDownloadReport(Guid downloadGuid, DateTime fromDate, DateTime toDate, TherapyReportType reportType)
+        {
+            throw new NotSupportedException("Compliance report");
+        }
+
+        public PrintAction PrintReport(SectionReport report)
+        {
+            throw new NotSupportedException("Printing");
+        }
+
+        public IList<DateTime> GetWaveFormDatesForInteraction(Guid interactionGuid)
+        {
+            throw new NotSupportedException("Wave form report");
+        }
+
+        public SectionReport GetWaveFormReport(Guid interactionGuid, DateTime date)
+        {
+            throw new NotSupportedException("Wave form report");
+        }
+
+        public IList<DateTime> GetOximetryDatesForInteraction(Guid interactionGuid)
+        {
+            throw new NotSupportedException("Oximetry report");
+        }
+
+        public SectionReport GetOximetryReport(Guid interactionGuid, DateTime date)
+        {
+            throw new NotSupportedException("Oximetry report");
+        }
+
+        public string CreateSafeFileName(string fileName)
+        {
+            throw new NotSupportedException("Export");
+        }
+
+        public ExportResults ExportPatient(string fileName)
+        {
+            throw new NotSupportedException("Export");
+        }
+    }
+}
