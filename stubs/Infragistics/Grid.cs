@@ -576,9 +576,11 @@ namespace Infragistics.Win.UltraWinGrid
             get { return _activeCell; }
             set
             {
+                if (value == _activeCell) return;
                 if (EditedCell != null && EditedCell != value) ExitEditMode();
                 _activeCell = value;
                 if (value == null) _view.ClearSelection();
+                else AfterCellActivate?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -797,11 +799,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
-            if (cell != _activeCell)
-            {
-                ActiveCell = cell;
-                AfterCellActivate?.Invoke(this, EventArgs.Empty);
-            }
+            ActiveCell = cell;
             if (_activeCell == cell && IsEditable(cell)) EnterEditMode(cell, e.RowIndex, e.ColumnIndex);
         }
 
