@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -201,6 +204,21 @@ namespace Tests
             EventManager.RaiseDisplayInfoMessage(this, new InfoMessageEventArgs(new InfoMessageData { InfoText = "Hello", InfoForeColor = EncoreBasicColor.SuccessForeColor, InfoBackColor = EncoreBasicColor.SuccessBackColor }));
             Assert.Equal("Hello", Detail.InfoText);
             Assert.Equal(EncoreBasicColor.SuccessForeColor, Detail.InfoForeColor);
+        }
+
+        [Fact]
+        public void HelpOpensTheTopicOfTheShownView()
+        {
+            string log = Path.GetTempFileName();
+            string viewer = log + ".sh";
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" >> " + log + "\n");
+            Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            EventManager.RaiseShowHelp(this, EventArgs.Empty);
+            Open("Turing, Alan");
+            EventManager.RaiseShowHelp(this, EventArgs.Empty);
+            for (int i = 0; i < 50 && File.ReadAllLines(log).Length < 2; i++) Thread.Sleep(100);
+            Assert.Equal(new[] { "EncoreBasic.chm::/Patient_List.htm", "EncoreBasic.chm::/Patient_Details_and_Interaction_History.htm" }, File.ReadAllLines(log).OrderByDescending(line => line.Contains("List")));
         }
 
         [Fact]
