@@ -790,9 +790,7 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (UltraGridColumn other in band.SortedColumns.ToList()) if (other != column) other.SortIndicator = SortIndicator.None;
             }
             column.SortIndicator = next;
-            SortAndShow();
             AfterSortChange?.Invoke(this, new BandEventArgs(band));
-            _view.Invalidate();
         }
 
         private void View_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
