@@ -761,7 +761,7 @@ namespace Obtedex.EncoreBasic.PatientView
 
         private void buttonDownloadCard_Click(object sender, System.EventArgs e)
         {
-            // The data card utility is opened with these tabs hidden.
+            // The data card utility shows the pages of these tabs that it has: default(DataCardUtilTabs) is Download.
             DataCardUtilTabs[] tabsToHide = { DataCardUtilTabs.Advanced, DataCardUtilTabs.Configuration, DataCardUtilTabs.Resync, default(DataCardUtilTabs) };
             DataCardUtilsView utility = new DataCardUtilsView(_patientGUID, tabsToHide);
             EditViewLayer.ShowDialog(utility, this.FindForm().Size, this.FindForm().Location);

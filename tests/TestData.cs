@@ -1,10 +1,14 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using EncoreLite.DAL;
 using EncoreLite.DataContainers;
 using Infragistics.Win.UltraWinGrid;
+using Obtedex.EncoreBasic.Infrastructure.Utilities;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,9 +18,14 @@ namespace Tests
     /// <summary>Points the program at a fresh data file and finds controls in its windows.</summary>
     public static class TestData
     {
+        /// <summary>Starts a test: a fresh data file, and no handlers left on the shared events by earlier tests' windows.</summary>
         public static EncoreDatabase NewDatabase(params string[] patientNames)
         {
-            EncoreDatabase.FilePath = Path.Combine(Path.GetTempPath(), "encore-test-" + Guid.NewGuid() + ".xml");
+            foreach (FieldInfo handlers in typeof(EventManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                handlers.SetValue(null, null);
+            }
+            EncoreDatabase.FilePath = Path.Combine(Path.GetTempPath(), "encore-test-" + Guid.NewGuid(), "EncoreBasic.xml");
             EncoreDatabase database = EncoreDatabase.Current;
             foreach (string name in patientNames)
             {
@@ -26,6 +35,35 @@ namespace Tests
             database.Save();
             EncoreDatabase.FilePath = EncoreDatabase.FilePath;
             return EncoreDatabase.Current;
+        }
+
+        /// <summary>Writes a card with these nights into the card folder, which is beside the data file.</summary>
+        public static DataCard WriteCard(params Night[] nights)
+        {
+            var card = new DataCard { Device = new Device { Serial = "T100", Model = "Test Device", ShowsPatientMessages = true }, Nights = nights.ToList() };
+            card.Prescription.Add(new Setting { Name = "Pressure", Value = "9 cmH2O" });
+            Directory.CreateDirectory(DataCard.Folder);
+            using (Stream stream = File.Create(Path.Combine(DataCard.Folder, DataCard.FileName)))
+            {
+                new XmlSerializer(typeof(DataCard)).Serialize(stream, card);
+            }
+            return card;
+        }
+
+        public static Night Night(string date, params int[] sessionMinutes)
+        {
+            DateTime day = DateTime.Parse(date);
+            return new Night { Date = day, Sessions = sessionMinutes.Select((minutes, i) => new Session { Start = day.AddHours(22 + 4 * i), Minutes = minutes }).ToList() };
+        }
+
+        /// <summary>Clicks the cell the way a user does: the pointer is put on it and the grid gets the mouse press.</summary>
+        public static void ClickCell(UltraGrid grid, UltraGridRow row, string key)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Rectangle rect = view.GetCellDisplayRectangle(view.Columns[key].Index, grid.Rows.IndexOf(row), true);
+            Cursor.Position = view.PointToScreen(new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2));
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Application.DoEvents();
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

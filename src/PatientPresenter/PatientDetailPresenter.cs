@@ -8,6 +8,7 @@ using GrapeCity.ActiveReports;
 using Obtedex.EncoreBasic.Infrastructure;
 using Obtedex.EncoreBasic.Infrastructure.DataContainers;
 using Obtedex.EncoreBasic.Infrastructure.Utilities;
+using Obtedex.EncoreBasic.PatientView.Properties;
 using Obtedex.EncoreBasic.PatientViewInterface;
 
 namespace Obtedex.EncoreBasic.PatientPresenter
@@ -52,7 +53,7 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             }
         }
 
-        /// <summary>Shows the patient's interactions, newest first.</summary>
+        /// <summary>Shows the patient's interactions, newest first; a card download offers its reports and icons.</summary>
         public void GetPatientHistory()
         {
             _view.SetPatientHistory(Database.Interactions
@@ -65,7 +66,15 @@ namespace Obtedex.EncoreBasic.PatientPresenter
                     InteractionType = interaction.InteractionType,
                     Type = interaction.InteractionType.ToString(),
                     TypeDescription = interaction.InteractionType.ToString(),
-                    Description = interaction.Description
+                    Description = interaction.Description,
+                    SummaryReport = Resources.SummaryReport,
+                    TrendReport = interaction.Card == null ? null : Resources.TrendReport,
+                    DetailReport = interaction.Card == null ? null : Resources.DetailedReport,
+                    Delete = interaction.Card == null ? null : Resources.Delete,
+                    TherapyStartDate = interaction.Card == null ? interaction.Date : interaction.Card.TherapyStartDate,
+                    TherapyEndDate = interaction.Card == null ? interaction.Date : interaction.Card.TherapyEndDate,
+                    HasWaveFormData = interaction.Card != null && interaction.Card.Nights.Any(night => night.WaveForm.Length > 0),
+                    HasOximetryData = interaction.Card != null && interaction.Card.Nights.Any(night => night.Oximetry.Length > 0)
                 }).ToList());
         }
 
@@ -164,9 +173,12 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             }
         }
 
+        /// <summary>Deletes the download with its data and shows the history without it.</summary>
         public void DeleteDownload(Guid downloadGuid)
         {
-            throw new NotSupportedException("Deleting a download");
+            Database.Interactions.RemoveAll(interaction => interaction.Guid == downloadGuid);
+            Database.Save();
+            GetPatientHistory();
         }
 
         public SectionReport GetInteractionReport(Guid interactionGuid)

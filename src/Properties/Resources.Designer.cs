@@ -148,6 +148,18 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
             }
         }
         
+        internal static string DataCardNotFound {
+            get {
+                return ResourceManager.GetString("DataCardNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string DataCardUtils_Download {
+            get {
+                return ResourceManager.GetString("DataCardUtils_Download", resourceCulture);
+            }
+        }
+        
         internal static string DataCardUtils_Exit {
             get {
                 return ResourceManager.GetString("DataCardUtils_Exit", resourceCulture);

@@ -100,6 +100,9 @@ namespace EncoreLite.DAL
         public InteractionTypes InteractionType { get; set; }
         public DateTime Date { get; set; }
         public string Description { get; set; }
+
+        /// <summary>For a card download, what the card held.</summary>
+        public DataCard Card { get; set; }
     }
 
     /// <summary>The stored patients, and the one being viewed.</summary>
