@@ -49,6 +49,8 @@ namespace Obtedex.EncoreBasic.PatientView
             {
                 Show(_patientDetail);
                 _patientDetail.SetPatientGUID(e.PatientGuid);
+                // Selecting the prescription tab when it is selected already raises no event.
+                _patientDetail.ReloadPatientPrescriptions(e.PatientGuid);
             };
             Load += (s, e) => EventManager.RaisePatientListRequested(this, EventArgs.Empty);
         }

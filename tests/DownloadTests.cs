@@ -25,7 +25,12 @@ namespace Tests
             UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
             patients.ActiveCell = patients.Rows.Single(row => row.Cells["Name"].Text == "Lovelace, Ada").Cells["Name"];
             Application.DoEvents();
-            Detail.Controls.Find("patientTabs", true).OfType<Infragistics.Win.UltraWinTabControl.UltraTabControl>().Single().Tabs["History"].Selected = true;
+            SelectTab("History");
+        }
+
+        private void SelectTab(string key)
+        {
+            TestData.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(Detail, "patientTabs").Tabs[key].Selected = true;
         }
 
         public void Dispose()
@@ -103,6 +108,22 @@ namespace Tests
             Assert.False(canDownload);
             Assert.Equal("The data card download was cancelled.", Detail.InfoText);
             Assert.Empty(EncoreDatabase.Current.Interactions);
+        }
+
+        [Fact]
+        public void PrescriptionTabShowsTheDeviceAndSettingsOfTheOpenPatientsDownload()
+        {
+            SelectTab("Prescription");
+            Assert.StartsWith("No prescription", TestData.Text(Detail, "lblPrescription"));
+            TestData.WriteCard(TestData.Night("2026-11-02", 300));
+            DownloadCard("btnDownload");
+            Assert.Equal("Test Device, serial T100" + Environment.NewLine + Environment.NewLine + "Pressure: 9 cmH2O", TestData.Text(Detail, "lblPrescription"));
+
+            TestData.Click(Detail, "buttonBack");
+            UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
+            patients.ActiveCell = patients.Rows.Single(row => row.Cells["Name"].Text == "Turing, Alan").Cells["Name"];
+            Application.DoEvents();
+            Assert.StartsWith("No prescription", TestData.Text(Detail, "lblPrescription"));
         }
 
         [Fact]

@@ -394,6 +394,12 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
             }
         }
         
+        internal static string NoPrescription {
+            get {
+                return ResourceManager.GetString("NoPrescription", resourceCulture);
+            }
+        }
+        
         internal static string Off {
             get {
                 return ResourceManager.GetString("Off", resourceCulture);
@@ -536,6 +542,12 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
         internal static string PrescriptionDeleteCancelled {
             get {
                 return ResourceManager.GetString("PrescriptionDeleteCancelled", resourceCulture);
+            }
+        }
+        
+        internal static string PrescriptionInfoText {
+            get {
+                return ResourceManager.GetString("PrescriptionInfoText", resourceCulture);
             }
         }
         

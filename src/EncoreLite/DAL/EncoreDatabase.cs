@@ -76,6 +76,16 @@ namespace EncoreLite.DAL
         {
             return Patients.FirstOrDefault(patient => patient.Guid == patientGuid);
         }
+
+        /// <summary>The card of the patient's latest download, or null before the first.</summary>
+        public DataCard LatestCard(Guid patientGuid)
+        {
+            return Interactions
+                .Where(interaction => interaction.PatientGuid == patientGuid && interaction.Card != null)
+                .OrderByDescending(interaction => interaction.Date)
+                .Select(interaction => interaction.Card)
+                .FirstOrDefault();
+        }
     }
 
     /// <summary>A stored patient.</summary>
