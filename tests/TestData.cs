@@ -18,9 +18,13 @@ namespace Tests
     /// <summary>Points the program at a fresh data file and finds controls in its windows.</summary>
     public static class TestData
     {
-        /// <summary>Starts a test: a fresh data file, and no handlers left on the shared events by earlier tests' windows.</summary>
+        private static readonly System.Collections.Generic.List<Timer> _pending = new System.Collections.Generic.List<Timer>();
+
+        /// <summary>Starts a test: a fresh data file, and nothing left waiting by earlier tests: no dialog actions, no handlers on the shared events.</summary>
         public static EncoreDatabase NewDatabase(params string[] patientNames)
         {
+            _pending.ForEach(timer => timer.Dispose());
+            _pending.Clear();
             foreach (FieldInfo handlers in typeof(EventManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
             {
                 handlers.SetValue(null, null);
@@ -75,6 +79,7 @@ namespace Tests
         public static void WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
+            _pending.Add(timer);
             int seen = 0;
             timer.Tick += (s, e) =>
             {
@@ -90,6 +95,23 @@ namespace Tests
         public static void Answer(string button)
         {
             WhenShown<Form>(box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick(), f => f.GetType().Name.Contains("MessageBox"));
+        }
+
+        /// <summary>Answers the next save dialog with this path, and hands back the file name it offered.</summary>
+        public static void SaveAs(string path, Action<string> offered)
+        {
+            WhenShown<Form>(dialog =>
+            {
+                ComboBox name = All(dialog).OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown);
+                offered(name.Text);
+                name.Text = path;
+                All(dialog).OfType<Button>().Single(button => button.Text.Replace("&", "") == "Save").PerformClick();
+            }, f => f.GetType().Name == "DialogForm");
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
         }
 
         public static void Click(Control parent, string name)

@@ -10,6 +10,8 @@ using Obtedex.EncoreBasic.Infrastructure.DataContainers;
 using Obtedex.EncoreBasic.Infrastructure.Utilities;
 using Obtedex.EncoreBasic.PatientView.Properties;
 using Obtedex.EncoreBasic.PatientViewInterface;
+using Encore.Logger;
+using Zentevik.Obtedex.ActiveReports.Therapy;
 
 namespace Obtedex.EncoreBasic.PatientPresenter
 {
@@ -181,44 +183,81 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             GetPatientHistory();
         }
 
+        /// <summary>The report of an interaction that is not a therapy download; null for an unknown interaction.</summary>
         public SectionReport GetInteractionReport(Guid interactionGuid)
         {
-            throw new NotSupportedException("Interaction report");
+            Interaction interaction = FindInteraction(interactionGuid);
+            return interaction == null ? null : new InteractionReport(string.Format(Resources.ReportFileName, interaction.InteractionType), PatientName, interaction);
         }
 
         public SectionReport GetComplianceDownloadReport(Guid downloadGuid, TherapyReportType reportType)
         {
-            throw new NotSupportedException("Compliance report");
+            DataCard card = FindInteraction(downloadGuid).Card;
+            return GetComplianceDownloadReport(downloadGuid, card.TherapyStartDate, card.TherapyEndDate, reportType);
         }
 
+        /// <summary>The report of the download's nights from the first date to the last, both included.</summary>
         public SectionReport GetComplianceDownloadReport(Guid downloadGuid, DateTime fromDate, DateTime toDate, TherapyReportType reportType)
         {
-            throw new NotSupportedException("Compliance report");
+            DataCard card = FindInteraction(downloadGuid).Card;
+            string title = reportType == TherapyReportType.Summary ? Resources.SummaryReport
+                : reportType == TherapyReportType.Trend ? Resources.TrendReport : Resources.DetailedReport;
+            var report = new TherapyReport(title, PatientName, card.Device, fromDate.Date, toDate.Date,
+                card.Nights.Where(night => night.Date >= fromDate.Date && night.Date <= toDate.Date).OrderBy(night => night.Date).ToList(), reportType);
+            report.Run();
+            return report;
         }
 
+        /// <summary>Prints the report after the print dialog; a printer that fails, or none, is an error.</summary>
         public PrintAction PrintReport(SectionReport report)
         {
-            throw new NotSupportedException("Printing");
+            try
+            {
+                return report.Print(true) ? PrintAction.Printed : PrintAction.Cancel;
+            }
+            catch (Exception ex)
+            {
+                Log.LogError("Error printing a report.", ex, typeof(PatientDetailPresenter));
+                return PrintAction.Error;
+            }
         }
 
         public IList<DateTime> GetWaveFormDatesForInteraction(Guid interactionGuid)
         {
-            throw new NotSupportedException("Wave form report");
+            return FindInteraction(interactionGuid).Card.Nights.Where(night => night.WaveForm.Length > 0).Select(night => night.Date).OrderBy(date => date).ToList();
         }
 
         public SectionReport GetWaveFormReport(Guid interactionGuid, DateTime date)
         {
-            throw new NotSupportedException("Wave form report");
+            return GetSamplesReport(interactionGuid, date, Resources.WaveFormReport, night => night.WaveForm);
         }
 
         public IList<DateTime> GetOximetryDatesForInteraction(Guid interactionGuid)
         {
-            throw new NotSupportedException("Oximetry report");
+            return FindInteraction(interactionGuid).Card.Nights.Where(night => night.Oximetry.Length > 0).Select(night => night.Date).OrderBy(date => date).ToList();
         }
 
         public SectionReport GetOximetryReport(Guid interactionGuid, DateTime date)
         {
-            throw new NotSupportedException("Oximetry report");
+            return GetSamplesReport(interactionGuid, date, Resources.OximetryReport, night => night.Oximetry);
+        }
+
+        private SectionReport GetSamplesReport(Guid interactionGuid, DateTime date, string title, Func<Night, double[]> samples)
+        {
+            DataCard card = FindInteraction(interactionGuid).Card;
+            var report = new SamplesReport(title, PatientName, card.Device, date, samples(card.Nights.First(night => night.Date == date.Date)));
+            report.Run();
+            return report;
+        }
+
+        private static Interaction FindInteraction(Guid interactionGuid)
+        {
+            return Database.Interactions.FirstOrDefault(interaction => interaction.Guid == interactionGuid);
+        }
+
+        private string PatientName
+        {
+            get { return Demographics.FirstName + " " + Demographics.LastName; }
         }
 
         public string CreateSafeFileName(string fileName)

@@ -581,6 +581,12 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
             }
         }
         
+        internal static string ReportCancel {
+            get {
+                return ResourceManager.GetString("ReportCancel", resourceCulture);
+            }
+        }
+        
         internal static string ReportCustomDateError {
             get {
                 return ResourceManager.GetString("ReportCustomDateError", resourceCulture);
@@ -611,6 +617,18 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
             }
         }
         
+        internal static string ReportFullPeriod {
+            get {
+                return ResourceManager.GetString("ReportFullPeriod", resourceCulture);
+            }
+        }
+        
+        internal static string ReportPrint {
+            get {
+                return ResourceManager.GetString("ReportPrint", resourceCulture);
+            }
+        }
+        
         internal static string ReportPrinted {
             get {
                 return ResourceManager.GetString("ReportPrinted", resourceCulture);
@@ -632,6 +650,18 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
         internal static string ResetToCompanyDefault {
             get {
                 return ResourceManager.GetString("ResetToCompanyDefault", resourceCulture);
+            }
+        }
+        
+        internal static string ReportSave {
+            get {
+                return ResourceManager.GetString("ReportSave", resourceCulture);
+            }
+        }
+        
+        internal static string ReportView {
+            get {
+                return ResourceManager.GetString("ReportView", resourceCulture);
             }
         }
         

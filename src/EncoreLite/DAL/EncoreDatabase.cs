@@ -111,6 +111,9 @@ namespace EncoreLite.DAL
         public DateTime Date { get; set; }
         public string Description { get; set; }
 
+        /// <summary>What else was stored with the interaction, shown in its report.</summary>
+        public List<Setting> Details { get; set; } = new List<Setting>();
+
         /// <summary>For a card download, what the card held.</summary>
         public DataCard Card { get; set; }
     }

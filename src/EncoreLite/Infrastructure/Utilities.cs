@@ -3,6 +3,7 @@ using System.Linq;
 using Encore.DataContainers;
 using EncoreLite.DataContainers;
 using GrapeCity.ActiveReports;
+using GrapeCity.ActiveReports.Export.Pdf;
 
 namespace EncoreLite.Infrastructure
 {
@@ -22,9 +23,10 @@ namespace EncoreLite.Infrastructure
                 .Where(line => !string.IsNullOrWhiteSpace(line)));
         }
 
+        /// <summary>Writes the pages of a report that has run to a PDF file.</summary>
         public static void SaveReportAsPDF(SectionReport report, string fileName)
         {
-            throw new NotSupportedException("PDF export");
+            new PdfExport().Export(report, fileName);
         }
     }
 }
