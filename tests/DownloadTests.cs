@@ -1,11 +1,15 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Windows.Forms;
 using Encore.DataContainers;
 using EncoreLite.DAL;
 using Infragistics.Win.UltraWinGrid;
 using Obtedex.EncoreBasic.DataCardUtilitiesView;
+using Obtedex.EncoreBasic.Infrastructure;
+using Obtedex.EncoreBasic.PatientPresenter;
 using Obtedex.EncoreBasic.PatientView;
 using Xunit;
 
@@ -147,6 +151,50 @@ namespace Tests
             Assert.Equal(new[] { kept, Guid.Empty }, EncoreDatabase.Current.Interactions.Select(i => i.PatientGuid == other ? Guid.Empty : i.Guid));
             EncoreDatabase.FilePath = EncoreDatabase.FilePath;
             Assert.Equal(2, EncoreDatabase.Current.Interactions.Count);
+        }
+
+        [Fact]
+        public void ExportWritesThePatientAndEachInteractionWithItsData()
+        {
+            TestData.WriteCard(TestData.Night("2026-11-02", 300), TestData.Night("2026-11-03", 200));
+            DownloadCard("btnDownload");
+            string path = Path.Combine(Path.GetDirectoryName(EncoreDatabase.FilePath), "export.exp");
+            string offered = null;
+            TestData.SaveAs(path, name => offered = name);
+            TestData.Click(Detail, "buttonExport");
+
+            Assert.Equal("Ada_Lovelace_Ada1", offered);
+            Assert.Equal("The patient was exported.", Detail.InfoText);
+            var export = new XmlDocument();
+            export.Load(path);
+            Assert.Equal("Lovelace", export.SelectSingleNode("/PatientExport/Patient/Demographics/LastName").InnerText);
+            Assert.Equal(2, export.SelectNodes("/PatientExport/Interaction/Card/Nights/Night").Count);
+        }
+
+        [Fact]
+        public void ExportLeavesOutAnInteractionItCannotWriteAndFailsOnAFileItCannotWrite()
+        {
+            var presenter = new PatientDetailPresenter(Detail);
+            presenter.GetPatientDetail(Detail.PatientGUID);
+            EncoreDatabase.Current.Interactions.Add(new Interaction { PatientGuid = Detail.PatientGUID, Description = "kept" });
+            EncoreDatabase.Current.Interactions.Add(new Interaction { PatientGuid = Detail.PatientGUID, Description = "bad \u0001 character" });
+            string path = Path.Combine(Path.GetDirectoryName(EncoreDatabase.FilePath), "export.exp");
+
+            Assert.Equal(ExportResults.SuccessfulWithErrors, presenter.ExportPatient(path));
+            var export = new XmlDocument();
+            export.Load(path);
+            Assert.Equal(new[] { "kept" }, export.SelectNodes("/PatientExport/Interaction/Description").Cast<XmlNode>().Select(node => node.InnerText));
+            Assert.Equal(ExportResults.Failed, presenter.ExportPatient(Path.Combine(path, "missing", "export.exp")));
+        }
+
+        [Fact]
+        public void SafeFileNamesDropWhatAFileNameCannotHold()
+        {
+            var presenter = new PatientDetailPresenter(Detail);
+
+            Assert.Equal("ab_c", presenter.CreateSafeFileName("a/b_c. ."));
+            Assert.Equal("_CON", presenter.CreateSafeFileName("CON"));
+            Assert.Equal(100, presenter.CreateSafeFileName(new string('x', 150)).Length);
         }
     }
 }

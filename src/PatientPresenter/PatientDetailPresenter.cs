@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml;
+using System.Xml.Serialization;
 using Encore.DataContainers;
 using EncoreLite.DAL;
 using EncoreLite.DataContainers;
@@ -260,14 +264,56 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             get { return Demographics.FirstName + " " + Demographics.LastName; }
         }
 
+        /// <summary>
+        /// A file name every system accepts: no characters a file name cannot hold, no trailing dots
+        /// or spaces, not a reserved device name, and at most 100 characters.
+        /// </summary>
         public string CreateSafeFileName(string fileName)
         {
-            throw new NotSupportedException("Export");
+            string safe = new string(fileName.Where(c => Array.IndexOf(Path.GetInvalidFileNameChars(), c) < 0).Take(100).ToArray()).TrimEnd('.', ' ');
+            return Regex.IsMatch(safe, "^(CON|PRN|AUX|NUL|COM[0-9]|LPT[0-9])$", RegexOptions.IgnoreCase) ? "_" + safe : safe;
         }
 
+        /// <summary>
+        /// Writes the patient and every interaction with its stored data to an XML file (the README
+        /// tells its format). An interaction that cannot be written is left out and the rest written.
+        /// </summary>
         public ExportResults ExportPatient(string fileName)
         {
-            throw new NotSupportedException("Export");
+            bool withErrors = false;
+            try
+            {
+                using (XmlWriter writer = XmlWriter.Create(fileName, new XmlWriterSettings { Indent = true }))
+                {
+                    writer.WriteStartElement("PatientExport");
+                    new XmlSerializer(typeof(Patient)).Serialize(writer, Database.FindPatient(_patientGuid));
+                    foreach (Interaction interaction in Database.Interactions.Where(interaction => interaction.PatientGuid == _patientGuid))
+                    {
+                        var text = new StringWriter();
+                        try
+                        {
+                            using (XmlWriter part = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true, Indent = true }))
+                            {
+                                new XmlSerializer(typeof(Interaction)).Serialize(part, interaction);
+                            }
+                        }
+                        catch (InvalidOperationException ex)
+                        {
+                            Log.LogError("Error exporting an interaction.", ex, typeof(PatientDetailPresenter));
+                            withErrors = true;
+                            continue;
+                        }
+                        writer.WriteRaw(text.ToString());
+                    }
+                    writer.WriteEndElement();
+                }
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                Log.LogError("Error exporting a patient.", ex, typeof(PatientDetailPresenter));
+                return ExportResults.Failed;
+            }
+            return withErrors ? ExportResults.SuccessfulWithErrors : ExportResults.Successful;
         }
     }
 }
