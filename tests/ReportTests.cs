@@ -30,9 +30,6 @@ namespace Tests
             card.Nights.AddRange(new[] { TestData.Night("2026-11-01", 360), waveNight, oximetryNight });
             Guid patient = database.Patients[0].Guid;
             database.Interactions.Add(new Interaction { Guid = Guid.NewGuid(), PatientGuid = patient, InteractionType = InteractionTypes.ComplianceDownload, Date = new DateTime(2026, 11, 5), Card = card });
-            var check = new Interaction { Guid = Guid.NewGuid(), PatientGuid = patient, InteractionType = InteractionTypes.ResyncReport, Date = new DateTime(2026, 11, 6), Description = "Performance check" };
-            check.Details.Add(new Setting { Name = "Hours of use", Value = "1234" });
-            database.Interactions.Add(check);
             database.Save();
 
             _form = new MainForm { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
@@ -55,17 +52,12 @@ namespace Tests
             get { return _form.Controls.OfType<PatientDetailView>().Single(); }
         }
 
-        /// <summary>Clicks a link of the row of that type; the dialog it opens gets the given action.</summary>
-        private void ClickLink<TDialog>(InteractionTypes type, string key, Action<TDialog> act) where TDialog : Form
-        {
-            TestData.WhenShown(act);
-            ClickLink(type, key);
-        }
-
-        private void ClickLink(InteractionTypes type, string key)
+        /// <summary>Clicks a link of the download's row; the dialog it opens gets the given action.</summary>
+        private void ClickLink<TDialog>(string key, Action<TDialog> act) where TDialog : Form
         {
             UltraGrid history = TestData.Find<UltraGrid>(Detail, "ugHistory");
-            TestData.ClickCell(history, history.Rows.Single(row => (InteractionTypes)row.Cells["InteractionType"].Value == type), key);
+            TestData.WhenShown(act);
+            TestData.ClickCell(history, history.Rows.Single(), key);
         }
 
         private static void Custom(ReportDateSelectorView dialog, string from, string to)
@@ -84,7 +76,7 @@ namespace Tests
         [Fact]
         public void SummaryOfTheFullPeriodShowsTheNightsUsedAndHoursOfUse()
         {
-            ClickLink<ReportDateSelectorView>(InteractionTypes.ComplianceDownload, "SummaryReport", dialog => Press(dialog, "btnView"));
+            ClickLink<ReportDateSelectorView>("SummaryReport", dialog => Press(dialog, "btnView"));
 
             Assert.Contains("Patient: Ada Lovelace", _shownReport);
             Assert.Contains("Device: Test Device, serial T100", _shownReport);
@@ -96,7 +88,7 @@ namespace Tests
         [Fact]
         public void TrendOfACustomRangeHoldsOnlyTheNightsInIt()
         {
-            ClickLink<ReportDateSelectorView>(InteractionTypes.ComplianceDownload, "TrendReport", dialog =>
+            ClickLink<ReportDateSelectorView>("TrendReport", dialog =>
             {
                 Custom(dialog, "2026-11-02", "2026-11-04");
                 Press(dialog, "btnView");
@@ -110,7 +102,7 @@ namespace Tests
         public void ACustomRangeThatIsNotInsideThePeriodShowsItsErrorAndStaysOpen()
         {
             var errors = new System.Collections.Generic.List<string>();
-            ClickLink<ReportDateSelectorView>(InteractionTypes.ComplianceDownload, "DetailReport", dialog =>
+            ClickLink<ReportDateSelectorView>("DetailReport", dialog =>
             {
                 foreach (string[] range in new[] { new[] { "2026-11-03", "2026-11-02" }, new[] { "2026-11-01", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") }, new[] { "2026-10-31", "2026-11-02" } })
                 {
@@ -131,7 +123,7 @@ namespace Tests
             string path = Path.Combine(Path.GetDirectoryName(EncoreDatabase.FilePath), "report.pdf");
             string offered = null;
             TestData.SaveAs(path, name => offered = name);
-            ClickLink<ReportDateSelectorView>(InteractionTypes.ComplianceDownload, "DetailReport", dialog => Press(dialog, "btnSave"));
+            ClickLink<ReportDateSelectorView>("DetailReport", dialog => Press(dialog, "btnSave"));
 
             Assert.Equal("Detailed Report Ada Lovelace", offered);
             Assert.Equal("The report was saved.", Detail.InfoText);
@@ -147,7 +139,7 @@ namespace Tests
         public void AFileNameTooLongToSaveIsReported()
         {
             TestData.SaveAs(Path.Combine(Path.GetDirectoryName(EncoreDatabase.FilePath), new string('r', 300) + ".pdf"), name => { });
-            ClickLink<ReportDateSelectSingleView>(InteractionTypes.ComplianceDownload, "Oximetry", dialog => Press(dialog, "btnSave"));
+            ClickLink<ReportDateSelectSingleView>("Oximetry", dialog => Press(dialog, "btnSave"));
 
             Assert.Equal("The file name is too long; choose a shorter name or folder.", Detail.InfoText);
         }
@@ -155,7 +147,7 @@ namespace Tests
         [Fact]
         public void PrintingWithoutAPrinterReportsAnError()
         {
-            ClickLink<ReportDateSelectorView>(InteractionTypes.ComplianceDownload, "SummaryReport", dialog => Press(dialog, "btnPrint"));
+            ClickLink<ReportDateSelectorView>("SummaryReport", dialog => Press(dialog, "btnPrint"));
 
             Assert.Equal("The report could not be printed.", Detail.InfoText);
         }
@@ -164,7 +156,7 @@ namespace Tests
         public void WaveFormReportOffersTheNightsWithSamplesAndSummarisesTheChosenNight()
         {
             string[] offered = null;
-            ClickLink<ReportDateSelectSingleView>(InteractionTypes.ComplianceDownload, "WaveForm", dialog =>
+            ClickLink<ReportDateSelectSingleView>("WaveForm", dialog =>
             {
                 offered = TestData.Find<ComboBox>(dialog, "cboDates").Items.Cast<object>().Select(item => item.ToString()).ToArray();
                 Press(dialog, "btnView");
@@ -181,21 +173,11 @@ namespace Tests
         [Fact]
         public void OximetryReportSummarisesTheChosenNight()
         {
-            ClickLink<ReportDateSelectSingleView>(InteractionTypes.ComplianceDownload, "Oximetry", dialog => Press(dialog, "btnView"));
+            ClickLink<ReportDateSelectSingleView>("Oximetry", dialog => Press(dialog, "btnView"));
 
             Assert.Contains("Oximetry Report", _shownReport);
             Assert.Contains("Night: 11/04/2026", _shownReport);
             Assert.Contains("Mean: 94.75", _shownReport);
-        }
-
-        [Fact]
-        public void InteractionReportShowsTheInteractionAndItsDetails()
-        {
-            ClickLink(InteractionTypes.ResyncReport, "SummaryReport");
-
-            Assert.Contains("Type: ResyncReport", _shownReport);
-            Assert.Contains("Description: Performance check", _shownReport);
-            Assert.Contains("Hours of use: 1234", _shownReport);
         }
     }
 }

@@ -16,6 +16,10 @@ using Obtedex.EncoreBasic.PatientView.Properties;
 using Obtedex.EncoreBasic.PatientViewInterface;
 using Encore.Logger;
 using Zentevik.Obtedex.ActiveReports.Therapy;
+using Zentevik.Obtedex.ActiveReports.Interaction.PerformanceCheck;
+using Encore.ReportsManagement.Contract.Factories;
+using Encore.ReportsManagement.Contract.Interfaces;
+using EncoreLite.BL;
 
 namespace Obtedex.EncoreBasic.PatientPresenter
 {
@@ -187,11 +191,21 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             GetPatientHistory();
         }
 
-        /// <summary>The report of an interaction that is not a therapy download; null for an unknown interaction.</summary>
+        /// <summary>
+        /// The report of an interaction that is not a therapy download, which the program stores for
+        /// performance checks only; null for an unknown interaction.
+        /// </summary>
         public SectionReport GetInteractionReport(Guid interactionGuid)
         {
             Interaction interaction = FindInteraction(interactionGuid);
-            return interaction == null ? null : new InteractionReport(string.Format(Resources.ReportFileName, interaction.InteractionType), PatientName, interaction);
+            if (interaction == null)
+            {
+                return null;
+            }
+            IRetrieveInteractionReportData data = ReportsManagementFactory.GetObject<IRetrieveInteractionReportData>();
+            Zentevik.Obtedex.ActiveReports.DataContainers.Patient patient = data.GetPatientData(1);
+            patient.CurrentMaskDescription = InteractionsFacade.GetLastMaskPrescriptionforCurrentPatient(PatientList.Factory().CurrentPatient);
+            return new PerformanceCheckReport(PresenterUtilities.ProductName, data.GetPerformanceCheckInteractionData(interaction.Id, 1), patient);
         }
 
         public SectionReport GetComplianceDownloadReport(Guid downloadGuid, TherapyReportType reportType)

@@ -105,6 +105,8 @@ namespace EncoreLite.DAL
     /// <summary>A stored interaction with a patient's device.</summary>
     public class Interaction
     {
+        /// <summary>The number a performance check is known by; 0 for other interactions.</summary>
+        public int Id { get; set; }
         public Guid Guid { get; set; }
         public Guid PatientGuid { get; set; }
         public InteractionTypes InteractionType { get; set; }

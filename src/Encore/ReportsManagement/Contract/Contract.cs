@@ -1,4 +1,4 @@
-using System;
+using System.Linq;
 using Zentevik.Obtedex.ActiveReports.DataContainers;
 
 namespace Encore.ReportsManagement.Contract.Interfaces
@@ -18,7 +18,22 @@ namespace Encore.ReportsManagement.Contract.Factories
     {
         public static T GetObject<T>()
         {
-            throw new NotSupportedException(typeof(T).Name);
+            return (T)(object)new InteractionReportData();
+        }
+    }
+
+    /// <summary>Reads a report's data from the stored interactions of the patient being viewed.</summary>
+    internal class InteractionReportData : Interfaces.IRetrieveInteractionReportData
+    {
+        public Patient GetPatientData(int patientId)
+        {
+            EncoreLite.DataContainers.PatientDemographics demographics = EncoreLite.DAL.PatientList.Factory().CurrentPatient.Demographics;
+            return new Patient { Name = demographics.FirstName + " " + demographics.LastName };
+        }
+
+        public PerformanceCheckData GetPerformanceCheckInteractionData(int interactionId, int patientId)
+        {
+            return new PerformanceCheckData { Interaction = EncoreLite.DAL.EncoreDatabase.Current.Interactions.Single(interaction => interaction.Id == interactionId) };
         }
     }
 }

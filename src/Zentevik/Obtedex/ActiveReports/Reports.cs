@@ -5,12 +5,14 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
     /// <summary>The patient as a report shows it.</summary>
     public class Patient
     {
+        public string Name { get; set; }
         public string CurrentMaskDescription { get; set; }
     }
 
     /// <summary>The data of a performance check interaction.</summary>
     public class PerformanceCheckData
     {
+        public EncoreLite.DAL.Interaction Interaction { get; set; }
     }
 }
 
@@ -18,11 +20,21 @@ namespace Zentevik.Obtedex.ActiveReports.Interaction.PerformanceCheck
 {
     using Zentevik.Obtedex.ActiveReports.DataContainers;
 
-    /// <summary>The report of a performance check.</summary>
-    public class PerformanceCheckReport : SectionReport
+    /// <summary>The report of a performance check: the values the codes carried, and the patient's mask.</summary>
+    public class PerformanceCheckReport : Therapy.InteractionReport
     {
+        private readonly string _mask;
+
         public PerformanceCheckReport(string productName, PerformanceCheckData data, Patient patientData)
+            : base(productName + " Performance Check", patientData.Name, data.Interaction)
         {
+            _mask = patientData.CurrentMaskDescription;
+        }
+
+        protected override void WriteBody()
+        {
+            WriteLine("Mask: " + (_mask ?? "none prescribed"));
+            base.WriteBody();
         }
     }
 }
