@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Encore.DataContainers;
+using Encore.PatientDeviceMessage.Contract;
 using EncoreLite.DAL;
 using Obtedex.EncoreBasic.Infrastructure;
 using Obtedex.EncoreBasic.Infrastructure.DataContainers;
@@ -51,6 +52,10 @@ namespace Obtedex.EncoreBasic.DataCardUtilitiesView
             if (tabs.Contains(DataCardUtilTabs.Download))
             {
                 AddPage(Resources.DataCardUtils_Download, "btnDownload", DownloadCard);
+            }
+            if (tabs.Contains(DataCardUtilTabs.PatientMessage) || tabs.Contains(DataCardUtilTabs.Prescription))
+            {
+                AddPage(Resources.DataCardUtils_Write, "btnWrite", WriteCard);
             }
             ReadCard();
         }
@@ -106,6 +111,30 @@ namespace Obtedex.EncoreBasic.DataCardUtilitiesView
             DialogResult = DialogResult.OK;
         }
 
+        /// <summary>
+        /// Writes the prescription of the patient's latest download and the patient's saved messages
+        /// onto the card; the messages are then delivered.
+        /// </summary>
+        private void WriteCard(object sender, EventArgs e)
+        {
+            EncoreDatabase database = EncoreDatabase.Current;
+            DataCard latest = database.LatestCard(_patientGuid);
+            if (latest != null)
+            {
+                _card.Prescription = latest.Prescription;
+            }
+            _card.Messages = database.FindPatient(_patientGuid).Messages;
+            if (_card.Messages != null)
+            {
+                _card.Messages.MessageInteraction.DeliveryStatus = MessageStatus.Delivered;
+                _card.Messages.MessageInteraction.DeliveryStateTime = DateTime.UtcNow;
+            }
+            _card.Write();
+            database.Save();
+            _done = true;
+            DialogResult = DialogResult.OK;
+        }
+
         /// <summary>Closing without a download or write tells the patient view it was cancelled.</summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
@@ -114,7 +143,7 @@ namespace Obtedex.EncoreBasic.DataCardUtilitiesView
             {
                 EventManager.RaiseDisplayInfoMessage(this, new InfoMessageEventArgs(new InfoMessageData
                 {
-                    InfoText = Resources.DownloadOperationCancelled,
+                    InfoText = _pages.TabPages.Cast<TabPage>().Any(page => page.Text == Resources.DataCardUtils_Download) ? Resources.DownloadOperationCancelled : Resources.SendOperationCancelled,
                     InfoForeColor = EncoreBasicColor.ErrorForeColor,
                     InfoBackColor = EncoreBasicColor.ErrorBackColor
                 }));

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Resources;
 using System.Linq;
 using Encore.DataContainers;
 using Encore.DataContainers.Security;
@@ -14,6 +17,8 @@ namespace Obtedex.EncoreBasic.PatientPresenter
     /// <summary>Loads, checks and saves the messages a patient's device shows.</summary>
     public class PatientMessagesPresenter
     {
+        private const string CannedTextPrefix = "DCM_MSGID_";
+
         private readonly IPatientMessagesView _view;
 
         public PatientMessagesPresenter(IPatientMessagesView view)
@@ -21,9 +26,11 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             _view = view;
         }
 
+        /// <summary>True when the device of the patient's latest card download shows patient messages.</summary>
         public bool CheckIfPatientMessagesSupported(Guid patientGuid)
         {
-            return false;
+            DataCard card = EncoreDatabase.Current.LatestCard(patientGuid);
+            return card != null && card.Device.ShowsPatientMessages;
         }
 
         public bool CustomMessagesCanBeDisplayed()
@@ -31,24 +38,65 @@ namespace Obtedex.EncoreBasic.PatientPresenter
             return EncoreDatabase.Current.Settings.CustomMessagesEnabled;
         }
 
+        /// <summary>
+        /// The patient's stored messages, with every canned message (those with a DCM_MSGID_ text)
+        /// that is not stored shown Off; a patient with none stored gets a new set.
+        /// </summary>
         public PatientMessageSet GetPatientMessageSet(Guid patientGuid)
         {
-            throw new NotSupportedException("Patient messages");
+            PatientMessageSet stored = EncoreDatabase.Current.FindPatient(patientGuid).Messages
+                ?? new PatientMessageSet { MessageInteraction = new MessageInteraction { DeliveryStatus = MessageStatus.New } };
+            ResourceSet texts = new ResourceManager(typeof(PatientView.PatientMessagesView)).GetResourceSet(CultureInfo.InvariantCulture, true, true);
+            IEnumerable<Message> canned = texts.Cast<DictionaryEntry>()
+                .Where(entry => ((string)entry.Key).StartsWith(CannedTextPrefix))
+                .Select(entry => new Message
+                {
+                    MessageID = int.Parse(((string)entry.Key).Substring(CannedTextPrefix.Length)),
+                    MessageType = MessageType.CannedMessage,
+                    MessageState = MessageState.Off,
+                    PreemptiveMessage = ((string)entry.Value).Contains("{0}"),
+                    RecurrenceInterval = MessageIntervalDays.Once,
+                    RecurrenceCount = 1
+                })
+                .Where(message => !stored.Messages.Any(kept => kept.MessageType == MessageType.CannedMessage && kept.MessageID == message.MessageID));
+            return new PatientMessageSet
+            {
+                MessageInteraction = stored.MessageInteraction,
+                Messages = stored.Messages.Concat(canned).OrderBy(message => message.MessageType).ThenBy(message => message.MessageID).ToList()
+            };
         }
 
+        /// <summary>
+        /// A repeating message needs a count of at least 2, an On message a first date that is not
+        /// in the past, and a custom message a text.
+        /// </summary>
         public List<MessageValidationResult> ValidateMessage(Message message)
         {
-            throw new NotSupportedException("Patient messages");
+            var results = new List<MessageValidationResult>();
+            if (message.RecurrenceInterval != MessageIntervalDays.Once && message.RecurrenceCount < 2)
+            {
+                results.Add(MessageValidationResult.InvalidCount);
+            }
+            if (message.EffectiveDate.Date < DateTime.Today)
+            {
+                results.Add(MessageValidationResult.InvalidDate);
+            }
+            if (message.MessageType == MessageType.CustomMessage && string.IsNullOrWhiteSpace(message.MessageText))
+            {
+                results.Add(MessageValidationResult.InvalidMessageTextBlank);
+            }
+            return results.Count == 0 ? new List<MessageValidationResult> { MessageValidationResult.Ok } : results;
         }
 
         public bool ValidateMessages(List<Message> messages)
         {
-            throw new NotSupportedException("Patient messages");
+            return messages.All(message => message.ValidationResults.All(result => result == MessageValidationResult.Ok));
         }
 
         public void SavePatientMessages(PatientMessageSet messageSet, Guid patientGuid)
         {
-            throw new NotSupportedException("Patient messages");
+            EncoreDatabase.Current.FindPatient(patientGuid).Messages = messageSet;
+            EncoreDatabase.Current.Save();
         }
     }
 

@@ -166,6 +166,12 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
             }
         }
         
+        internal static string DataCardUtils_Write {
+            get {
+                return ResourceManager.GetString("DataCardUtils_Write", resourceCulture);
+            }
+        }
+        
         internal static string DataCardUtilsView_AssignCard {
             get {
                 return ResourceManager.GetString("DataCardUtilsView_AssignCard", resourceCulture);

@@ -21,6 +21,9 @@ namespace EncoreLite.DAL
         public List<Setting> Prescription { get; set; } = new List<Setting>();
         public List<Night> Nights { get; set; } = new List<Night>();
 
+        /// <summary>The patient messages written to the card; null where none were.</summary>
+        public Encore.PatientDeviceMessage.Contract.PatientMessageSet Messages { get; set; }
+
         /// <summary>The card folder; empty means DataCard beside the data file.</summary>
         public static string Folder
         {
@@ -49,6 +52,15 @@ namespace EncoreLite.DAL
             using (Stream stream = File.OpenRead(Path.Combine(Folder, FileName)))
             {
                 return (DataCard)new XmlSerializer(typeof(DataCard)).Deserialize(stream);
+            }
+        }
+
+        /// <summary>Writes the card back into the card folder.</summary>
+        public void Write()
+        {
+            using (Stream stream = File.Create(Path.Combine(Folder, FileName)))
+            {
+                new XmlSerializer(typeof(DataCard)).Serialize(stream, this);
             }
         }
     }

@@ -93,6 +93,9 @@ namespace EncoreLite.DAL
     {
         public Guid Guid { get; set; }
         public PatientDemographics Demographics { get; set; } = new PatientDemographics();
+
+        /// <summary>The messages the patient's device is to show; null until saved first.</summary>
+        public Encore.PatientDeviceMessage.Contract.PatientMessageSet Messages { get; set; }
     }
 
     /// <summary>A physician patients can be assigned to.</summary>
