@@ -504,6 +504,10 @@ namespace Infragistics.Win.UltraWinGrid
                 if (Grid != null && Grid.EditedCell == this) return Grid.EditorText;
                 object value = Value;
                 if (value == null || value is DBNull) return string.Empty;
+                // A value picked from a drop-down editor shows as that item's text.
+                var combo = Column.EditorControl as Infragistics.Win.UltraWinEditors.UltraComboEditor;
+                ValueListItem item = combo == null ? null : combo.Items.FirstOrDefault(i => Convert.ToString(i.DataValue) == Convert.ToString(value));
+                if (item != null) return item.DisplayText;
                 return value is DateTime && ((DateTime)value).TimeOfDay == TimeSpan.Zero ? ((DateTime)value).ToShortDateString() : Convert.ToString(value);
             }
         }
