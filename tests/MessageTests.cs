@@ -2,10 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Encore.DataContainers;
 using Encore.PatientDeviceMessage.Contract;
 using EncoreLite.DAL;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Obtedex.EncoreBasic.DataCardUtilitiesView;
 using Obtedex.EncoreBasic.PatientPresenter;
@@ -72,6 +74,23 @@ namespace Tests
             row.Cells["RecurrenceCount"].Value = count;
         }
 
+        /// <summary>Clicks the cell into edit mode and gives its editor the value, as picking or typing it does.</summary>
+        private static void EditCell(UltraGrid grid, UltraGridRow row, string key, object value)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { new DataGridViewCellMouseEventArgs(view.Columns[key].Index, grid.Rows.IndexOf(row), 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            Control editor = view.Controls.Cast<Control>().Last();
+            if (editor is UltraComboEditor)
+            {
+                ((UltraComboEditor)editor).Value = value;
+            }
+            else
+            {
+                editor.Controls[0].Text = (string)value;
+            }
+            Application.DoEvents();
+        }
+
         private PatientMessageSet Stored
         {
             get { return EncoreDatabase.Current.FindPatient(_patient).Messages; }
@@ -108,6 +127,27 @@ namespace Tests
             Canned.Rows[1].Cells["MessageStateID"].Value = (int)MessageState.On;
             TestData.Click(Messages, "btnCancel");
             Assert.Equal((int)MessageState.Off, Canned.Rows[1].Cells["MessageStateID"].Value);
+        }
+
+        [Fact]
+        public void EditingUnlocksOnRowsAndHoldsCountsAndCustomTextToTheirRules()
+        {
+            TestData.Click(Messages, "btnEdit");
+            UltraGridRow row = Canned.Rows[0];
+            Assert.NotEqual(Activation.AllowEdit, row.Cells["Interval"].Activation);
+            EditCell(Canned, row, "MessageState", (int)MessageState.On);
+            Assert.Equal(Activation.AllowEdit, row.Cells["Interval"].Activation);
+            EditCell(Canned, row, "Interval", (int)MessageIntervalDays.Weekly);
+            Assert.Equal(2, row.Cells["RecurrenceCount"].Value);
+            EditCell(Canned, row, "Interval", (int)MessageIntervalDays.Once);
+            EditCell(Canned, Canned.Rows[1], "MessageState", (int)MessageState.Off);
+            Assert.Equal(1, row.Cells["RecurrenceCount"].Value);
+
+            UltraGrid custom = TestData.Find<UltraGrid>(Messages, "ugCustomMessages");
+            EditCell(custom, custom.Rows[0], "MessageState", (int)MessageState.On);
+            EditCell(custom, custom.Rows[0], "MessageText", new string('\u00e9', 50));
+            Assert.Equal(new string('\u00e9', 45), custom.Rows[0].Cells["MessageText"].Text);
+            Assert.True(TestData.Find<Control>(Messages, "lblMessageTextBoxWarning").Visible);
         }
 
         [Fact]
