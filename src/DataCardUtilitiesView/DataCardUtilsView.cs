@@ -35,6 +35,7 @@ namespace Obtedex.EncoreBasic.DataCardUtilitiesView
         private readonly TextBox _preview = new TextBox { Name = "txtPreview", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
         private DataCard _card;
         private bool _done;
+        private string _cancelledText;
 
         public DataCardUtilsView(Guid patientGuid, DataCardUtilTabs[] tabs)
         {
@@ -52,10 +53,12 @@ namespace Obtedex.EncoreBasic.DataCardUtilitiesView
             if (tabs.Contains(DataCardUtilTabs.Download))
             {
                 AddPage(Resources.DataCardUtils_Download, "btnDownload", DownloadCard);
+                _cancelledText = Resources.DownloadOperationCancelled;
             }
             if (tabs.Contains(DataCardUtilTabs.PatientMessage) || tabs.Contains(DataCardUtilTabs.Prescription))
             {
                 AddPage(Resources.DataCardUtils_Write, "btnWrite", WriteCard);
+                _cancelledText = _cancelledText ?? Resources.SendOperationCancelled;
             }
             ReadCard();
         }
@@ -143,7 +146,7 @@ namespace Obtedex.EncoreBasic.DataCardUtilitiesView
             {
                 EventManager.RaiseDisplayInfoMessage(this, new InfoMessageEventArgs(new InfoMessageData
                 {
-                    InfoText = _pages.TabPages.Cast<TabPage>().Any(page => page.Text == Resources.DataCardUtils_Download) ? Resources.DownloadOperationCancelled : Resources.SendOperationCancelled,
+                    InfoText = _cancelledText,
                     InfoForeColor = EncoreBasicColor.ErrorForeColor,
                     InfoBackColor = EncoreBasicColor.ErrorBackColor
                 }));

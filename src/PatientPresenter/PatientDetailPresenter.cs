@@ -242,7 +242,7 @@ namespace Obtedex.EncoreBasic.PatientPresenter
 
         public IList<DateTime> GetWaveFormDatesForInteraction(Guid interactionGuid)
         {
-            return FindInteraction(interactionGuid).Card.Nights.Where(night => night.WaveForm.Length > 0).Select(night => night.Date).OrderBy(date => date).ToList();
+            return GetSampleDates(interactionGuid, night => night.WaveForm);
         }
 
         public SectionReport GetWaveFormReport(Guid interactionGuid, DateTime date)
@@ -252,12 +252,18 @@ namespace Obtedex.EncoreBasic.PatientPresenter
 
         public IList<DateTime> GetOximetryDatesForInteraction(Guid interactionGuid)
         {
-            return FindInteraction(interactionGuid).Card.Nights.Where(night => night.Oximetry.Length > 0).Select(night => night.Date).OrderBy(date => date).ToList();
+            return GetSampleDates(interactionGuid, night => night.Oximetry);
         }
 
         public SectionReport GetOximetryReport(Guid interactionGuid, DateTime date)
         {
             return GetSamplesReport(interactionGuid, date, Resources.OximetryReport, night => night.Oximetry);
+        }
+
+        /// <summary>The nights of the download that carry such samples, in date order.</summary>
+        private static IList<DateTime> GetSampleDates(Guid interactionGuid, Func<Night, double[]> samples)
+        {
+            return FindInteraction(interactionGuid).Card.Nights.Where(night => samples(night).Length > 0).Select(night => night.Date).OrderBy(date => date).ToList();
         }
 
         private SectionReport GetSamplesReport(Guid interactionGuid, DateTime date, string title, Func<Night, double[]> samples)

@@ -100,6 +100,12 @@ namespace EncoreLite.DAL
         [XmlElement("Session")]
         public List<Session> Sessions { get; set; } = new List<Session>();
 
+        /// <summary>The minutes of use of all the night's sessions.</summary>
+        public int Minutes
+        {
+            get { return Sessions.Sum(session => session.Minutes); }
+        }
+
         /// <summary>Flow samples; none where the attribute is left out.</summary>
         [XmlAttribute]
         public double[] WaveForm

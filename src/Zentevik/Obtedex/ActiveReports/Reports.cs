@@ -102,20 +102,19 @@ namespace Zentevik.Obtedex.ActiveReports.Therapy
         protected override void WriteBody()
         {
             WriteLine("Period: " + _from.ToShortDateString() + " - " + _to.ToShortDateString());
-            List<Night> used = _nights.Where(night => night.Sessions.Sum(session => session.Minutes) > 0).ToList();
+            List<Night> used = _nights.Where(night => night.Minutes > 0).ToList();
             switch (_reportType)
             {
                 case TherapyReportType.Summary:
                     WriteLine("Nights used: " + used.Count + " of " + ((_to - _from).Days + 1));
-                    WriteLine("Average hours of use per night used: " + Hours(used.Count == 0 ? 0 : used.Average(night => night.Sessions.Sum(session => session.Minutes))));
-                    WriteLine("Nights of 4 hours or more: " + used.Count(night => night.Sessions.Sum(session => session.Minutes) >= 240));
+                    WriteLine("Average hours of use per night used: " + Hours(used.Count == 0 ? 0 : used.Average(night => night.Minutes)));
+                    WriteLine("Nights of 4 hours or more: " + used.Count(night => night.Minutes >= 240));
                     break;
                 case TherapyReportType.Trend:
                     WriteLine("Hours of use per night");
                     foreach (Night night in _nights)
                     {
-                        int minutes = night.Sessions.Sum(session => session.Minutes);
-                        WriteLine(night.Date.ToShortDateString() + "  " + Hours(minutes).PadLeft(4) + "  " + new string('#', minutes / 30));
+                        WriteLine(night.Date.ToShortDateString() + "  " + Hours(night.Minutes).PadLeft(4) + "  " + new string('#', night.Minutes / 30));
                     }
                     break;
                 default:
