@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -23,12 +22,7 @@ namespace Tests
         public DownloadTests()
         {
             TestData.NewDatabase("Ada Lovelace", "Alan Turing");
-            _form = new MainForm { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
-            _form.Show();
-            Application.DoEvents();
-            UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
-            patients.ActiveCell = patients.Rows.Single(row => row.Cells["Name"].Text == "Lovelace, Ada").Cells["Name"];
-            Application.DoEvents();
+            _form = TestData.Start("Lovelace, Ada");
             SelectTab("History");
         }
 
@@ -73,7 +67,7 @@ namespace Tests
             Assert.Equal(InteractionTypes.ComplianceDownload, download.InteractionType);
             Assert.Equal(Detail.PatientGUID, download.PatientGuid);
             Assert.Equal("T100", download.Card.Device.Serial);
-            Assert.Equal(new[] { 300, 350, 420 }, download.Card.Nights.Select(night => night.Sessions.Sum(s => s.Minutes)).OrderBy(m => m));
+            Assert.Equal(new[] { 300, 350, 420 }, download.Card.Nights.Select(night => night.Minutes).OrderBy(m => m));
             UltraGridRow row = History.Rows.Single();
             Assert.Equal(download.Guid, row.Cells["InteractionGUID"].Value);
             Assert.Equal(new DateTime(2026, 11, 1), row.Cells["TherapyStartDate"].Value);
@@ -124,9 +118,7 @@ namespace Tests
             Assert.Equal("Test Device, serial T100" + Environment.NewLine + Environment.NewLine + "Pressure: 9 cmH2O", TestData.Text(Detail, "lblPrescription"));
 
             TestData.Click(Detail, "buttonBack");
-            UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
-            patients.ActiveCell = patients.Rows.Single(row => row.Cells["Name"].Text == "Turing, Alan").Cells["Name"];
-            Application.DoEvents();
+            TestData.Open(_form, "Turing, Alan");
             Assert.StartsWith("No prescription", TestData.Text(Detail, "lblPrescription"));
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -30,10 +29,8 @@ namespace Tests
             database.Interactions.Add(new Interaction { Guid = Guid.NewGuid(), PatientGuid = _patient, InteractionType = InteractionTypes.ComplianceDownload, Card = new DataCard { Device = new Device { Serial = "T100", ShowsPatientMessages = true } } });
             database.Save();
             TestData.WriteCard(TestData.Night("2026-11-02", 300));
-            _form = new MainForm { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
-            _form.Show();
-            Application.DoEvents();
-            Open("Lovelace, Ada");
+            _form = TestData.Start("Lovelace, Ada");
+            SelectMessagesTab();
         }
 
         public void Dispose()
@@ -56,11 +53,8 @@ namespace Tests
             get { return TestData.Find<UltraGrid>(Messages, "ugPatientMessages"); }
         }
 
-        private void Open(string name)
+        private void SelectMessagesTab()
         {
-            UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
-            patients.ActiveCell = patients.Rows.Single(row => row.Cells["Name"].Text == name).Cells["Name"];
-            Application.DoEvents();
             TestData.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(_form, "patientTabs").Tabs["PatientMessages"].Selected = true;
             Application.DoEvents();
         }
@@ -104,7 +98,8 @@ namespace Tests
             Assert.All(Canned.Rows, row => Assert.Equal((int)MessageState.Off, row.Cells["MessageStateID"].Value));
             Assert.Equal("Your follow-up visit is on (date).", Canned.Rows[4].Cells["MessageText"].Value);
 
-            Open("Turing, Alan");
+            TestData.Open(_form, "Turing, Alan");
+            SelectMessagesTab();
             Assert.True(TestData.Find<Control>(Messages, "lblNoNirvana").Visible);
             Assert.False(TestData.Find<Control>(Messages, "ugPatientMessages").Visible);
         }

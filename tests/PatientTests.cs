@@ -43,13 +43,6 @@ namespace Tests
             get { return _form.Controls.OfType<PatientDetailView>().Single(); }
         }
 
-        private void Open(string name)
-        {
-            UltraGrid grid = PatientGrid;
-            grid.ActiveCell = grid.Rows.Single(row => row.Cells["Name"].Text == name).Cells["Name"];
-            Application.DoEvents();
-        }
-
         /// <summary>Opens Add New, fills the dialog, and leaves it with the button pressed last.</summary>
         private PatientAddEditView AddPatient(Action<PatientAddEditView> fill)
         {
@@ -62,7 +55,7 @@ namespace Tests
         [Fact]
         public void ClickingANameOpensThePatient()
         {
-            Open("Turing, Alan");
+            TestData.Open(_form, "Turing, Alan");
             Assert.True(Detail.Visible);
             Assert.Equal("Turing, Alan", TestData.Text(Detail, "lblTitle"));
             Assert.Equal("75", TestData.Text(Detail, "fldLsValue"));
@@ -156,7 +149,7 @@ namespace Tests
         [Fact]
         public void EditUpdatesTheStoredPatient()
         {
-            Open("Lovelace, Ada");
+            TestData.Open(_form, "Lovelace, Ada");
             TestData.WhenShown<PatientAddEditView>(d =>
             {
                 Assert.Equal("Ada", TestData.Text(d, "txtFirstName"));
@@ -176,7 +169,7 @@ namespace Tests
         [Fact]
         public void DeleteAsksFirstAndReturnsToTheListWithoutThePatient()
         {
-            Open("Turing, Alan");
+            TestData.Open(_form, "Turing, Alan");
             TestData.Answer("No");
             TestData.Click(Detail, "buttonDelete");
             Assert.Equal("Deleting the patient was cancelled.", Detail.InfoText);
@@ -191,7 +184,7 @@ namespace Tests
         [Fact]
         public void BackReturnsToTheList()
         {
-            Open("Turing, Alan");
+            TestData.Open(_form, "Turing, Alan");
             TestData.Click(Detail, "buttonBack");
             Assert.True(PatientGrid.Visible);
             Assert.False(Detail.Visible);
@@ -200,7 +193,7 @@ namespace Tests
         [Fact]
         public void InfoMessagesShowOnTheDetailView()
         {
-            Open("Turing, Alan");
+            TestData.Open(_form, "Turing, Alan");
             EventManager.RaiseDisplayInfoMessage(this, new InfoMessageEventArgs(new InfoMessageData { InfoText = "Hello", InfoForeColor = EncoreBasicColor.SuccessForeColor, InfoBackColor = EncoreBasicColor.SuccessBackColor }));
             Assert.Equal("Hello", Detail.InfoText);
             Assert.Equal(EncoreBasicColor.SuccessForeColor, Detail.InfoForeColor);
@@ -215,7 +208,7 @@ namespace Tests
             Process.Start("chmod", "+x " + viewer).WaitForExit();
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
             EventManager.RaiseShowHelp(this, EventArgs.Empty);
-            Open("Turing, Alan");
+            TestData.Open(_form, "Turing, Alan");
             EventManager.RaiseShowHelp(this, EventArgs.Empty);
             for (int i = 0; i < 50 && File.ReadAllLines(log).Length < 2; i++) Thread.Sleep(100);
             Assert.Equal(new[] { "EncoreBasic.chm::/Patient_List.htm", "EncoreBasic.chm::/Patient_Details_and_Interaction_History.htm" }, File.ReadAllLines(log).OrderByDescending(line => line.Contains("List")));

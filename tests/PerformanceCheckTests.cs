@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,12 +31,7 @@ namespace Tests
             card.Prescription.Add(new Setting { Name = "Mask", Value = "Full face, small" });
             database.Interactions.Add(new Interaction { Guid = Guid.NewGuid(), PatientGuid = _patient, InteractionType = InteractionTypes.ComplianceDownload, Card = card });
             database.Save();
-            _form = new MainForm { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
-            _form.Show();
-            Application.DoEvents();
-            UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
-            patients.ActiveCell = patients.Rows[0].Cells["Name"];
-            Application.DoEvents();
+            _form = TestData.Start("Lovelace, Ada");
         }
 
         public void Dispose()

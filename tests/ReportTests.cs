@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,12 +31,7 @@ namespace Tests
             database.Interactions.Add(new Interaction { Guid = Guid.NewGuid(), PatientGuid = patient, InteractionType = InteractionTypes.ComplianceDownload, Date = new DateTime(2026, 11, 5), Card = card });
             database.Save();
 
-            _form = new MainForm { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
-            _form.Show();
-            Application.DoEvents();
-            UltraGrid patients = TestData.Find<UltraGrid>(_form, "ultragridPatientList");
-            patients.ActiveCell = patients.Rows[0].Cells["Name"];
-            Application.DoEvents();
+            _form = TestData.Start("Lovelace, Ada");
             TestData.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(Detail, "patientTabs").Tabs["History"].Selected = true;
             TestData.WhenShown<ReportDisplayView>(view => { _shownReport = TestData.Text(view, "pages"); view.Close(); });
         }

@@ -9,6 +9,7 @@ using EncoreLite.DAL;
 using EncoreLite.DataContainers;
 using Infragistics.Win.UltraWinGrid;
 using Obtedex.EncoreBasic.Infrastructure.Utilities;
+using Obtedex.EncoreBasic.PatientView;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -67,6 +68,24 @@ namespace Tests
             Rectangle rect = view.GetCellDisplayRectangle(view.Columns[key].Index, grid.Rows.IndexOf(row), true);
             Cursor.Position = view.PointToScreen(new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2));
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Starts the main window at the screen's corner, where the pointer reaches every cell, and opens the patient.</summary>
+        public static MainForm Start(string patientName)
+        {
+            var form = new MainForm { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
+            form.Show();
+            Application.DoEvents();
+            Open(form, patientName);
+            return form;
+        }
+
+        /// <summary>Clicks the patient's name in the list.</summary>
+        public static void Open(MainForm form, string patientName)
+        {
+            UltraGrid patients = Find<UltraGrid>(form, "ultragridPatientList");
+            patients.ActiveCell = patients.Rows.Single(row => row.Cells["Name"].Text == patientName).Cells["Name"];
             Application.DoEvents();
         }
 
