@@ -215,6 +215,36 @@ namespace Tests
         }
 
         [Fact]
+        public void FilterRowShowsThePatientsWhoseNameStartsWithTheTypedTextUntilCleared()
+        {
+            TestData.NewDatabase("Ada Lovelace", "Alan Turing", "Barbara Liskov");
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                UltraGrid grid = TestData.Find<UltraGrid>(form, "ultragridPatientList");
+                DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                int name = view.Columns["Name"].Index;
+                Func<string[]> shown = () => Enumerable.Range(1, view.RowCount - 1).Select(row => (string)view.Rows[row].Cells[name].Value).ToArray();
+                MethodInfo click = typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Action<int> clickName = row => click.Invoke(view, new object[] { new DataGridViewCellMouseEventArgs(name, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+
+                clickName(0);
+                view.Controls.OfType<TextBox>().Single().Text = "tUR";
+                Assert.Equal(new[] { "Turing, Alan" }, shown());
+                Assert.Equal(3, grid.Rows.Count);
+
+                clickName(1);
+                Assert.Equal("Turing, Alan", TestData.Text(form, "lblTitle"));
+
+                TestData.Click(form, "buttonBack");
+                int filterRowY = view.GetCellDisplayRectangle(name, 0, true).Y + 2;
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, filterRowY, 0) });
+                Assert.Equal(3, shown().Length);
+            }
+        }
+
+        [Fact]
         public void HeaderClickSortsAndTheSortIsKeptAcrossARestart()
         {
             DataGridView view = PatientGrid.Controls.OfType<DataGridView>().Single();

@@ -671,6 +671,18 @@ namespace Obtedex.EncoreBasic.PatientView.Properties {
             }
         }
         
+        internal static string ReportDateSelectorTitle {
+            get {
+                return ResourceManager.GetString("ReportDateSelectorTitle", resourceCulture);
+            }
+        }
+        
+        internal static string ReportDateSelectSingleTitle {
+            get {
+                return ResourceManager.GetString("ReportDateSelectSingleTitle", resourceCulture);
+            }
+        }
+        
         internal static string SelectSingleDateFormat {
             get {
                 return ResourceManager.GetString("SelectSingleDateFormat", resourceCulture);

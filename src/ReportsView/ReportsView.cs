@@ -79,6 +79,7 @@ namespace Obtedex.EncoreBasic.ReportsView
 
         public ReportDateSelectorView(DateTime therapyStartDate, DateTime therapyEndDate)
         {
+            Text = Resources.ReportDateSelectorTitle;
             _therapyStartDate = therapyStartDate.Date;
             _therapyEndDate = therapyEndDate.Date;
             SelectedStartDate = _from.Value = _therapyStartDate;
@@ -122,6 +123,7 @@ namespace Obtedex.EncoreBasic.ReportsView
 
         public ReportDateSelectSingleView(IList<ComboDateDisplay> dates)
         {
+            Text = Resources.ReportDateSelectSingleTitle;
             _dates.Items.AddRange(dates.ToArray<object>());
             if (dates.Count > 0)
             {

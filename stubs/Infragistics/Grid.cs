@@ -1,7 +1,8 @@
 // Stand-in for the Infragistics grid (Infragistics.Win.UltraWinGrid), which cannot be had here.
 // Only the members the program calls. It binds a list or a DataTable, merges the designer's columns
 // with the bound properties by key, shows the rows in a DataGridView, sorts on header clicks, edits
-// cells with the column's editor control and answers hit tests with its cells.
+// cells with the column's editor control and answers hit tests with its cells. A layout that asks for
+// a filter row gets one under the headers; a bound list that changes is repainted.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -527,6 +528,11 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell _activeCell;
         private Control _editor;
         private bool _loadingEditor;
+        private readonly List<UltraGridRow> _shown = new List<UltraGridRow>();
+        private readonly Dictionary<string, string> _filters = new Dictionary<string, string>();
+        private readonly TextBox _filterBox = new TextBox { BorderStyle = BorderStyle.None, Visible = false };
+        private string _filterKey;
+        private IBindingList _boundList;
 
         public UltraGrid()
         {
@@ -548,16 +554,20 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
             Controls.Add(_view);
-            _view.CellValueNeeded += (s, e) => e.Value = CellAt(e.RowIndex, e.ColumnIndex).Text;
-            _view.CellToolTipTextNeeded += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) e.ToolTipText = CellAt(e.RowIndex, e.ColumnIndex).ToolTipText; };
+            _view.CellValueNeeded += (s, e) => e.Value = e.RowIndex < FilterRows ? FilterText(ColumnAt(e.ColumnIndex).Key) : CellAt(e.RowIndex, e.ColumnIndex).Text;
+            _view.CellToolTipTextNeeded += (s, e) => { if (e.RowIndex >= FilterRows && e.ColumnIndex >= 0) e.ToolTipText = CellAt(e.RowIndex, e.ColumnIndex).ToolTipText; };
             _view.CellFormatting += View_CellFormatting;
             _view.CellPainting += View_CellPainting;
-            _view.CellMouseEnter += (s, e) => _view.Cursor = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? ColumnAt(e.ColumnIndex).CellAppearance.Cursor ?? Cursors.Default : Cursors.Default;
+            _view.CellMouseEnter += (s, e) => _view.Cursor = e.RowIndex < 0 || e.ColumnIndex < 0 ? Cursors.Default : e.RowIndex < FilterRows ? Cursors.IBeam : ColumnAt(e.ColumnIndex).CellAppearance.Cursor ?? Cursors.Default;
             _view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             _view.CellMouseClick += View_CellMouseClick;
             _view.MouseDown += (s, e) => OnMouseDown(e);
             _view.Scroll += (s, e) => ExitEditMode();
             _defaultEditor.TextBox.KeyDown += Editor_KeyDown;
+            _view.MouseClick += (s, e) => { DataGridView.HitTestInfo hit = _view.HitTest(e.X, e.Y); if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex < FilterRows) ClearFilters(); };
+            _view.Controls.Add(_filterBox);
+            _filterBox.TextChanged += (s, e) => { _filters[_filterKey] = _filterBox.Text; ShowRows(); };
+            _filterBox.Leave += (s, e) => _filterBox.Visible = false;
         }
 
         public event EventHandler AfterCellActivate;
@@ -619,6 +629,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (Band == null) DisplayLayout.AddBand(new UltraGridBand("Band 0", -1));
             UltraGridBand band = Band;
             IList list = DataSource == null ? new object[0] : ListBindingHelper.GetList(DataSource) as IList;
+            if (_boundList != null) _boundList.ListChanged -= BoundList_ListChanged;
+            _boundList = list as IBindingList;
+            if (_boundList != null) _boundList.ListChanged += BoundList_ListChanged;
             PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(DataSource);
             foreach (UltraGridColumn column in band.Columns) column.Property = null;
             foreach (PropertyDescriptor property in properties)
@@ -660,6 +673,7 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridOverride look = DisplayLayout.Override;
             int rowHeight = band.Override.DefaultRowHeight > 0 ? band.Override.DefaultRowHeight : look.DefaultRowHeight;
             if (rowHeight > 0) _view.RowTemplate.Height = rowHeight;
+            _view.RowHeadersVisible = FilterRows > 0;
             _view.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (look.HeaderAppearance != null)
             {
@@ -691,7 +705,53 @@ namespace Infragistics.Win.UltraWinGrid
                 Rows.Clear();
                 Rows.AddRange(sorted);
             }
-            _view.RowCount = Rows.Count;
+            ShowRows();
+        }
+
+        /// <summary>1 when the layout asks for a filter row, which the view shows as its first row.</summary>
+        private int FilterRows
+        {
+            get { return DisplayLayout.Override.AllowRowFiltering == DefaultableBoolean.True && DisplayLayout.Override.FilterUIType == FilterUIType.FilterRow ? 1 : 0; }
+        }
+
+        /// <summary>Shows the rows whose cells start with the text of every filter cell, ignoring case; the others stay in Rows.</summary>
+        private void ShowRows()
+        {
+            _shown.Clear();
+            _shown.AddRange(Rows.Where(row => _filters.All(filter => row.Cells[filter.Key].Text.StartsWith(filter.Value, StringComparison.CurrentCultureIgnoreCase))));
+            if (_view.ColumnCount == 0) return;
+            _view.RowCount = FilterRows + _shown.Count;
+            _view.Invalidate();
+        }
+
+        private string FilterText(string key)
+        {
+            string text;
+            return _filters.TryGetValue(key, out text) ? text : string.Empty;
+        }
+
+        /// <summary>Puts a text box over the filter cell; what is typed there filters the rows at once.</summary>
+        private void EditFilter(int columnIndex)
+        {
+            ExitEditMode();
+            _filterKey = ColumnAt(columnIndex).Key;
+            _filterBox.Text = FilterText(_filterKey);
+            _filterBox.Bounds = _view.GetCellDisplayRectangle(columnIndex, 0, true);
+            _filterBox.BackColor = DisplayLayout.Override.FilterRowAppearance?.BackColor ?? Color.Empty;
+            _filterBox.Visible = true;
+            _filterBox.Focus();
+        }
+
+        /// <summary>The filter row's clear button: empties every filter cell and shows all rows.</summary>
+        private void ClearFilters()
+        {
+            _filterBox.Visible = false;
+            _filters.Clear();
+            ShowRows();
+        }
+
+        private void BoundList_ListChanged(object sender, ListChangedEventArgs e)
+        {
             _view.Invalidate();
         }
 
@@ -719,7 +779,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private UltraGridCell CellAt(int rowIndex, int columnIndex)
         {
-            return Rows[rowIndex].Cells[ColumnAt(columnIndex).Key];
+            return _shown[rowIndex - FilterRows].Cells[ColumnAt(columnIndex).Key];
         }
 
         private bool IsEditable(UltraGridCell cell)
@@ -730,7 +790,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= Rows.Count) return;
+            Color filterBack = DisplayLayout.Override.FilterRowAppearance?.BackColor ?? Color.Empty;
+            if (e.RowIndex >= 0 && e.RowIndex < FilterRows && filterBack != Color.Empty)
+            {
+                e.CellStyle.BackColor = e.CellStyle.SelectionBackColor = filterBack;
+                e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
+            }
+            if (e.RowIndex < FilterRows || e.RowIndex >= FilterRows + _shown.Count) return;
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             Appearance look = cell.Column.CellAppearance;
             if (look.ForeColor != Color.Empty) e.CellStyle.ForeColor = look.ForeColor;
@@ -751,7 +817,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.ColumnIndex < 0) return;
+            if (e.ColumnIndex < 0)
+            {
+                if (e.RowIndex < 0 || FilterRows == 0) return;
+                e.PaintBackground(e.CellBounds, false);
+                if (e.RowIndex < FilterRows)
+                {
+                    Rectangle button = Rectangle.Inflate(e.CellBounds, -2, -2);
+                    ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                    TextRenderer.DrawText(e.Graphics, "X", _view.Font, button, SystemColors.ControlText);
+                }
+                e.Handled = true;
+                return;
+            }
             if (e.RowIndex < 0)
             {
                 if (DrawFilter == null) return;
@@ -761,7 +839,7 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Handled = true;
                 return;
             }
-            if (e.RowIndex >= Rows.Count) return;
+            if (e.RowIndex < FilterRows || e.RowIndex >= FilterRows + _shown.Count) return;
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             Image image = cell.Appearance.Image as Image;
             var errors = cell.Row.ListObject as IDataErrorInfo;
@@ -800,6 +878,11 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            if (e.RowIndex < FilterRows)
+            {
+                EditFilter(e.ColumnIndex);
+                return;
+            }
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             ActiveCell = cell;
             if (_activeCell == cell && IsEditable(cell)) EnterEditMode(cell, e.RowIndex, e.ColumnIndex);
@@ -834,6 +917,8 @@ namespace Infragistics.Win.UltraWinGrid
             BeforeExitEditMode?.Invoke(this, args);
             if (args.Cancel) return;
             object value = ((IEmbeddableEditor)_editor).EditValue;
+            // A date picked for a text column is stored as the column shows it, the short date.
+            if (value is DateTime && cell.Column.Property?.PropertyType == typeof(string)) value = ((DateTime)value).ToShortDateString();
             ((IEmbeddableEditor)_editor).EditValueChanged -= Editor_EditValueChanged;
             _editor.Leave -= Editor_Leave;
             _editor.Visible = false;
@@ -883,7 +968,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!_view.Columns[c].Visible) continue;
                 Rectangle header = _view.GetCellDisplayRectangle(c, -1, true);
                 if (!header.IsEmpty) new HeaderUIElement(root, header, ColumnAt(c));
-                for (int r = Math.Max(0, _view.FirstDisplayedScrollingRowIndex); r >= 0 && r < Rows.Count; r++)
+                for (int r = Math.Max(FilterRows, _view.FirstDisplayedScrollingRowIndex); r < FilterRows + _shown.Count; r++)
                 {
                     Rectangle rect = _view.GetCellDisplayRectangle(c, r, true);
                     if (rect.IsEmpty) break;
