@@ -275,6 +275,9 @@ namespace Obtedex.EncoreBasic.PatientView
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
+            // Enter (the accept button) does not leave the LS value box, so its entry is taken
+            // here as leaving the box would.
+            this.CheckReportSettings();
             // The LS value must be an integer from 50 to 99 inclusive before any other field is
             // checked. A failure leaves focus in that box with its text selected.
             if (this.ValidateIntegerRangeFromString(50, 99, txtLsValue, Resources.Validation_LsValue))

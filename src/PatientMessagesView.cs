@@ -841,9 +841,13 @@ namespace Obtedex.EncoreBasic.PatientView
                     {
                         lblMessageTextBoxWarning.Visible = true;
                         string wholeString = e.Cell.Row.Cells["MessageText"].Text;
-                        // The cut point is the length in chars of the last fitting text, not a
-                        // byte offset. This relies on edits only appending after that prefix.
-                        string cutoffString = wholeString.Substring(lastEnteredTextWithin90Bytes.Length);
+                        // A text that does not go on from the last fitting one (a paste over it,
+                        // or another row) is trimmed from its start instead.
+                        if (!wholeString.StartsWith(lastEnteredTextWithin90Bytes, StringComparison.Ordinal))
+                        {
+                            stringBuilder.Clear();
+                        }
+                        string cutoffString = wholeString.Substring(stringBuilder.Length);
                         char[] cutOffStringCharacters = cutoffString.ToCharArray();
                         foreach (char character in cutOffStringCharacters)
                         {
@@ -987,8 +991,9 @@ namespace Obtedex.EncoreBasic.PatientView
             }
             catch (Exception ex)
             {
-                // Failures are only logged. The grid stays in edit mode with the user's values.
+                // The grid stays in edit mode with the user's values.
                 Log.LogError(ex.Message, ex, GetType());
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -325,16 +325,14 @@ namespace Obtedex.EncoreBasic.PatientView
             try
             {
                 Encore.ReportsManagement.Contract.Interfaces.IRetrieveInteractionReportData dataFactory = Encore.ReportsManagement.Contract.Factories.ReportsManagementFactory.GetObject<Encore.ReportsManagement.Contract.Interfaces.IRetrieveInteractionReportData>();
-                // Patient data is requested with the fixed argument 1, not with the patientID
-                // parameter.
-                Zentevik.Obtedex.ActiveReports.DataContainers.Patient patientData = dataFactory.GetPatientData(1);
+                Zentevik.Obtedex.ActiveReports.DataContainers.Patient patientData = dataFactory.GetPatientData(patientID);
 
                 patientData.CurrentMaskDescription = EncoreLite.BL.InteractionsFacade.GetLastMaskPrescriptionforCurrentPatient(patient);
 
                 Zentevik.Obtedex.ActiveReports.DataContainers.PerformanceCheckData data =
                     dataFactory.GetPerformanceCheckInteractionData(
                         interactionID,
-                        1);
+                        patientID);
                 
                 interactionReport = new Zentevik.Obtedex.ActiveReports.Interaction.PerformanceCheck.PerformanceCheckReport(
                     PresenterUtilities.ProductName,                    

@@ -140,6 +140,7 @@ namespace Tests
 
             UltraGrid custom = TestData.Find<UltraGrid>(Messages, "ugCustomMessages");
             EditCell(custom, custom.Rows[0], "MessageState", (int)MessageState.On);
+            EditCell(custom, custom.Rows[0], "MessageText", new string('a', 60));
             EditCell(custom, custom.Rows[0], "MessageText", new string('\u00e9', 50));
             Assert.Equal(new string('\u00e9', 45), custom.Rows[0].Cells["MessageText"].Text);
             Assert.True(TestData.Find<Control>(Messages, "lblMessageTextBoxWarning").Visible);

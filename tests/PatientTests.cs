@@ -125,8 +125,8 @@ namespace Tests
             {
                 TestData.Type(d, "txtFirstName", "Grace");
                 TestData.Type(d, "txtLastName", "Hopper");
-                TestData.Type(d, "txtLsValue", "80");
                 TestData.Find<RadioButton>(d, "radioButtonIncludeHistogramOff").Checked = true;
+                TestData.Type(d, "txtLsValue", "80");
                 Assert.True(TestData.Find<Control>(d, "buttonReportSettingsReset").Visible);
                 TestData.Click(d, "buttonSave");
             });
